@@ -383,11 +383,10 @@ namespace Pelretor.DralaVo {
                     }
                 }
 
-                // A minus beyond index 1 that does not follow an 'e' is read as an exponent sign,
-                // so "5-3" becomes "5e-3". A trailing minus gets a 0, so "5e-" becomes "5e-0". A
-                // minus at index 1, as in "5-", is left alone and gives NaN.
+                // A minus beyond index 0 that does not follow an 'e' is read as an exponent sign,
+                // so "5-3" becomes "5e-3". A trailing minus gets a 0, so "5e-" becomes "5e-0".
                 int minus = number.LastIndexOf('-');
-                if (minus > 1) {
+                if (minus > 0) {
                     if (minus == number.Length - 1) {
                         number = number + '0';
                     }
@@ -551,6 +550,11 @@ namespace Pelretor.DralaVo {
 
             public string Name {
                 get { return _name; }
+            }
+
+            // Mono sorts a list by ToString() even when DisplayMember is set.
+            public override string ToString() {
+                return _name;
             }
         }
     }

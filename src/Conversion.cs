@@ -192,12 +192,12 @@ namespace Pelretor.DralaVo
 		{
 			// Commas in names are replaced with '-' and pipes with '.', because commas separate
 			// the fields here and the pipe is kept free as a separator outside this class. The
-			// name fields must be non-null at this point, since they are dereferenced directly.
+			// names are read through their properties, which load a built-in unit's names.
 			return 
 				_category.ToString() + "," +
-				_categoryName.Replace(',', '-').Replace('|', '.') + "," + 
+				CategoryName.Replace(',', '-').Replace('|', '.') + "," + 
 			    _unit.ToString() + "," + 
-				_unitName.Replace(',', '-').Replace('|', '.')  + "," + 
+				UnitName.Replace(',', '-').Replace('|', '.')  + "," + 
 				_factor.ToString() + "," + 
 				_offset.ToString() + "," + 
 				(_inverse ? "/" : " ");

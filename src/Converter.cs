@@ -576,7 +576,7 @@ namespace Pelretor.DralaVo
             _conversions.Add(146, new Conversion(6, 146, 45.359237));
             _conversions.Add(147, new Conversion(6, 147, 0.0311034768));
             _conversions.Add(148, new Conversion(6, 148, 0.0311034768));
-            _conversions.Add(149, new Conversion(6, 149, 3732417216));
+            _conversions.Add(149, new Conversion(6, 149, 0.3732417216));
             _conversions.Add(150, new Conversion(6, 150, 14.593903));
             _conversions.Add(151, new Conversion(6, 151, 0.0002));
             _conversions.Add(152, new Conversion(6, 152, 0.00006479891));

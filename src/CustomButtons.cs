@@ -133,7 +133,7 @@ namespace Pelretor.DralaVo
             // Index 1 is the first real unit, because index 0 is the placeholder. The to list is
             // rebuilt only when it is empty or holds a different category. Switching to another
             // unit in the same category keeps the current to choice.
-            if (from.Items.Count <= 1 || to.Items.Count <= 1 || ((Conversion)to.Items[1]).Category != ((Conversion)from.Items[1]).Category)
+            if (from.Items.Count <= 1 || to.Items.Count <= 1 || ((Conversion)to.Items[1]).Category != ((Conversion)from.SelectedItem).Category)
             {
                 Conversion conversion = (Conversion)from.SelectedItem;
                 to.Items.Clear();

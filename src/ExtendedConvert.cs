@@ -63,11 +63,11 @@ namespace Pelretor.DralaVo
                     else if (number[pos + 1] == 'e' || number[pos + 1] == '-')
                         number = number.Substring(0, pos + 1) + "0" + number.Substring(pos + 1);
                 }
-                // A minus past index 1 cannot be a leading sign, so it is read as a negative
+                // A minus past index 0 cannot be a leading sign, so it is read as a negative
                 // exponent. A trailing one gets a zero digit, and an 'e' is put in front when
                 // missing: "2-3" becomes "2e-3".
                 pos = number.LastIndexOf('-');
-                if (pos > 1)
+                if (pos > 0)
                 {
                     if (pos == number.Length - 1)
                         number += "0";

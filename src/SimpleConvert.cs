@@ -104,9 +104,9 @@ namespace Pelretor.DralaVo
 				}
 
 				idx = number.LastIndexOf('-');
-				// A minus past position 1 is read as an exponent sign, so an "e" is inserted
-				// before it unless one is already there.
-				if (idx > 1)
+				// A minus after the first character is read as an exponent sign, so an "e" is
+				// inserted before it unless one is already there.
+				if (idx > 0)
 				{
 					if (idx == number.Length - 1)
 					{
