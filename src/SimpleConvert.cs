@@ -48,14 +48,14 @@ namespace Pelretor.DralaVo
 			set
 			{
 				UserButtons buttons = new UserButtons(value);
-				// Only as many slots as the string holds are filled; the rest keep their previous
-				// text and Tag.
-				for (int i = 0; i < buttons.Count; i++)
+				// Slots past the end of the string are emptied, so a dropped button disappears.
+				for (int i = 0; i < 6; i++)
 				{
 					Button button = (Button) Controls["_userDef" + (i + 1).ToString()];
-					button.Text = buttons.Name(i);
-					button.Tag = buttons.Conversion(i);
-					_toolTip.SetToolTip(button, buttons.FullName(i, _converter));
+					bool used = i < buttons.Count;
+					button.Text = used ? buttons.Name(i) : "";
+					button.Tag = used ? buttons.Conversion(i) : null;
+					_toolTip.SetToolTip(button, used ? buttons.FullName(i, _converter) : "");
 				}
 			}
 		}
