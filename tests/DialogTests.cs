@@ -188,12 +188,5 @@ namespace Pelretor.DralaVo.Tests
 				Assert.Equal(8, dialog.Factor);
 			}
 		}
-
-		private static void Choose(ListControl list, string name)
-		{
-			System.Collections.IList items = list is ComboBox ? (System.Collections.IList)((ComboBox)list).Items : ((ListBox)list).Items;
-			int index = Enumerable.Range(0, items.Count).First(i => list.GetItemText(items[i]) == name);
-			list.SelectedIndex = index;
-		}
 	}
 }

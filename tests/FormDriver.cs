@@ -71,6 +71,14 @@ namespace Pelretor.DralaVo.Tests
 			}
 		}
 
+		/// <summary>Selects the entry that the list shows as name.</summary>
+		public static void Choose(ListControl list, string name)
+		{
+			System.Collections.IList items = list is ComboBox ? (System.Collections.IList)((ComboBox)list).Items : ((ListBox)list).Items;
+			int index = Enumerable.Range(0, items.Count).First(i => list.GetItemText(items[i]) == name);
+			list.SelectedIndex = index;
+		}
+
 		public static void Leave(Control control)
 		{
 			typeof(Control).GetMethod("OnLeave", Any).Invoke(control, new object[] { EventArgs.Empty });

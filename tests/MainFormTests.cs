@@ -53,10 +53,12 @@ namespace Pelretor.DralaVo.Tests
 			classic.SelectedCategory = 81;
 			classic.SelectedUnits = "81=9002:81=9001";
 			Get<ToolStripMenuItem>(form, "_chooseClassicMode").PerformClick();
+			form.Location = new Point(40, 30);
 			form.Close();
 
 			using (MainForm restored = ShowMainForm())
 			{
+				Assert.Equal(new Point(40, 30), restored.Location);
 				Assert.True(Get<ToolStripMenuItem>(restored, "_chooseClassicMode").Checked);
 				Assert.True(Get<Control>(restored, "_classicConvert").Visible);
 				Assert.Equal(new Size(336, 233), restored.Size);
@@ -66,6 +68,12 @@ namespace Pelretor.DralaVo.Tests
 				Assert.Equal(81, restoredClassic.SelectedCategory);
 				Assert.Equal("kilobyte", ((Conversion)Get<ComboBox>(restoredClassic, "_from").SelectedItem).UnitName);
 				Assert.Equal("byte", ((Conversion)Get<ComboBox>(restoredClassic, "_to").SelectedItem).UnitName);
+				restored.Location = new Point(-5000, -5000);
+				restored.Close();
+			}
+			using (MainForm offScreen = ShowMainForm())
+			{
+				Assert.NotEqual(new Point(-5000, -5000), offScreen.Location);
 			}
 		}
 

@@ -103,19 +103,19 @@ namespace Pelretor.DralaVo.Tests
 				Assert.Equal("Angle", category.GetItemText(category.Items[0]));
 				Assert.Equal(18, category.Items.Count);
 
-				Select(category, "Length");
+				Choose(category, "Length");
 				Assert.Equal("metre", from.Text);
 				Assert.Equal("foot", to.Text);
 				Type(Get<TextBox>(classic, "_convertFrom"), "10");
-				Select(from, "mile");
-				Select(to, "kilometre");
+				Choose(from, "mile");
+				Choose(to, "kilometre");
 				Assert.Equal("16.09344", Get<TextBox>(classic, "_result").Text);
 				Assert.Equal(Get<Converter>(form, "_converter").Formula(51, 53), Get<TextBox>(classic, "_formula").Text);
 				Assert.Contains("1=51", classic.SelectedUnits.Split(':')[0]);
 				Assert.Contains("1=53", classic.SelectedUnits.Split(':')[1]);
 
-				Select(category, "Mass");
-				Select(category, "Length");
+				Choose(category, "Mass");
+				Choose(category, "Length");
 				Assert.Equal("mile", from.Text);
 				Assert.Equal("kilometre", to.Text);
 			}
@@ -144,19 +144,6 @@ namespace Pelretor.DralaVo.Tests
 				Assert.Equal("Fahrenheit", from.Text);
 				Assert.Equal("kelvin", to.Text);
 			}
-		}
-
-		private static void Select(ComboBox list, string name)
-		{
-			for (int i = 0; i < list.Items.Count; i++)
-			{
-				if (list.GetItemText(list.Items[i]) == name)
-				{
-					list.SelectedIndex = i;
-					return;
-				}
-			}
-			Assert.Fail(name + " is not in the list");
 		}
 	}
 }
