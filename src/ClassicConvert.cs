@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
@@ -372,10 +373,10 @@ namespace Pelretor.DralaVo {
                     number = number + '0';
                 }
 
-                // Only a point after the first character is padded. A leading point such as ".5"
-                // already satisfies _numberRegEx.
+                // A point with no digit after it gets a 0, so "." becomes ".0" and "-." becomes
+                // "-.0".
                 int point = number.IndexOf('.');
-                if (point > 0) {
+                if (point >= 0) {
                     if (point == number.Length - 1) {
                         number = number + '0';
                     } else if (number[point + 1] == 'e' || number[point + 1] == '-') {
@@ -384,18 +385,21 @@ namespace Pelretor.DralaVo {
                 }
 
                 // A minus beyond index 0 that does not follow an 'e' is read as an exponent sign,
-                // so "5-3" becomes "5e-3". A trailing minus gets a 0, so "5e-" becomes "5e-0".
+                // so "5-3" becomes "5e-3". A trailing minus gets a 0, so "5e-" becomes "5e-0" and
+                // a lone "-" becomes "-0".
                 int minus = number.LastIndexOf('-');
-                if (minus > 0) {
+                if (minus >= 0) {
                     if (minus == number.Length - 1) {
                         number = number + '0';
                     }
-                    if (number[minus - 1] != 'e') {
+                    if (minus > 0 && number[minus - 1] != 'e') {
                         number = number.Substring(0, minus) + 'e' + number.Substring(minus);
                     }
                 }
 
-                result = (_numberRegEx.IsMatch(number)) ? Convert.ToDouble(number) : double.NaN;
+                // The patterns only accept '.' as the decimal point, so the text is read in the
+                // invariant culture. A number beyond the range of a double gives NaN.
+                result = (_numberRegEx.IsMatch(number) && double.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out result)) ? result : double.NaN;
             }
             return result;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Pelretor.DralaVo
 {
@@ -80,16 +81,15 @@ namespace Pelretor.DralaVo
 		{
 			// Parses the seven comma-separated fields written by ToString: category, category
 			// name, unit, unit name, factor, offset and a "/" flag for inverse. Numbers are read
-			// with the current culture, so text saved under one decimal separator may fail to load
-			// under another.
+			// in the invariant culture, as ToString writes them.
 			char[] sep = {','};
 			string[] parts = customConversion.Split(sep);
 			_category = Int32.Parse(parts[0]);
 			_categoryName = parts[1];
 			_unit = Int32.Parse(parts[2]);
 			_unitName = parts[3];
-			_factor = Double.Parse(parts[4]);
-			_offset = Double.Parse(parts[5]);
+			_factor = Double.Parse(parts[4], CultureInfo.InvariantCulture);
+			_offset = Double.Parse(parts[5], CultureInfo.InvariantCulture);
 			_inverse = parts[6] == "/";
 		}
 
@@ -192,14 +192,15 @@ namespace Pelretor.DralaVo
 		{
 			// Commas in names are replaced with '-' and pipes with '.', because commas separate
 			// the fields here and the pipe is kept free as a separator outside this class. The
-			// names are read through their properties, which load a built-in unit's names.
+			// names are read through their properties, which load a built-in unit's names. Numbers
+			// are written in the invariant culture, so a decimal comma cannot add a field.
 			return 
 				_category.ToString() + "," +
 				CategoryName.Replace(',', '-').Replace('|', '.') + "," + 
 			    _unit.ToString() + "," + 
 				UnitName.Replace(',', '-').Replace('|', '.')  + "," + 
-				_factor.ToString() + "," + 
-				_offset.ToString() + "," + 
+				_factor.ToString(CultureInfo.InvariantCulture) + "," + 
+				_offset.ToString(CultureInfo.InvariantCulture) + "," + 
 				(_inverse ? "/" : " ");
 		}
 

@@ -190,6 +190,7 @@ namespace Pelretor.DralaVo
             // The button list is rebuilt from the rows. Rows with no from or to unit are skipped,
             // so later buttons move up to fill the gaps.
             _userButtons = new UserButtons();
+            _errors.Clear();
             bool focusSet = false;
             for (int button = 1; button <= 6; button++)
             {

@@ -32,13 +32,14 @@ namespace Pelretor.DralaVo
 
             Conversion[] conversions = _converter.CategoryConversions(_category);
             // A category with no conversions has no base unit to relate to, so the new unit is
-            // fixed at factor 1.0 and offset 0.0 and the choice is disabled.
+            // fixed at factor 1.0 and offset 0.0 and the choice is disabled. The fixed text is
+            // written in the current culture, which Factor and Offset read it in.
             if (conversions.Length == 0)
             {
                 _conversionGroup.Enabled = false;
                 _normal.Checked = true;
-                _normalFactor.Text = "1.0";
-                _normalOffset.Text = "0.0";
+                _normalFactor.Text = (1.0).ToString("F1");
+                _normalOffset.Text = (0.0).ToString("F1");
                 _normal.Text = "";
                 _inverse.Text = "";
             }

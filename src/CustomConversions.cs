@@ -106,6 +106,7 @@ namespace Pelretor.DralaVo
                                          NextCategory, category.CategoryName));
                 _chooseCategory.SelectedIndex = newIndex;
             }
+            category.Dispose();
 
             Cursor = Cursors.Default;
         }
@@ -164,6 +165,7 @@ namespace Pelretor.DralaVo
                 int newIndex = _chooseConversion.Items.Add(newConv);
                 _chooseConversion.SelectedIndex = newIndex;
             }
+            conversion.Dispose();
 
             Cursor = Cursors.Default;
         }

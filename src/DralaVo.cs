@@ -201,6 +201,7 @@ namespace Pelretor.DralaVo
             {
                 _simpleConvert.UserButtons = customButtons.ToString();
             }
+            customButtons.Dispose();
             this.Cursor = Cursors.Default;
         }
 
@@ -218,12 +219,14 @@ namespace Pelretor.DralaVo
                 userButtons.Validate(_converter);
                 _simpleConvert.UserButtons = userButtons.ToString();
             }
+            customConversions.Dispose();
         }
 
         private void _aboutDralaVo_Click(object sender, EventArgs e)
         {
             AboutDralaVo aboutDralaVo = new AboutDralaVo();
             aboutDralaVo.ShowDialog(this);
+            aboutDralaVo.Dispose();
         }
 
         protected override void Dispose(bool disposing)

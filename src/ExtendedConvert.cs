@@ -54,29 +54,30 @@ namespace Pelretor.DralaVo
                 if (number[number.Length - 1] == 'e')
                     number += "0";
                 int pos = number.IndexOf('.');
-                if (pos > 0)
+                if (pos >= 0)
                 {
-                    // A dot needs a digit after it to match _numberRegEx: "5." becomes "5.0" and
-                    // "5.e3" becomes "5.0e3".
+                    // A dot needs a digit after it to match _numberRegEx: "5." becomes "5.0",
+                    // "." becomes ".0" and "5.e3" becomes "5.0e3".
                     if (pos == number.Length - 1)
                         number += "0";
                     else if (number[pos + 1] == 'e' || number[pos + 1] == '-')
                         number = number.Substring(0, pos + 1) + "0" + number.Substring(pos + 1);
                 }
                 // A minus past index 0 cannot be a leading sign, so it is read as a negative
-                // exponent. A trailing one gets a zero digit, and an 'e' is put in front when
-                // missing: "2-3" becomes "2e-3".
+                // exponent. A trailing one gets a zero digit, so "-" becomes "-0", and an 'e' is
+                // put in front when missing: "2-3" becomes "2e-3".
                 pos = number.LastIndexOf('-');
-                if (pos > 0)
+                if (pos >= 0)
                 {
                     if (pos == number.Length - 1)
                         number += "0";
-                    if (number[pos - 1] != 'e')
+                    if (pos > 0 && number[pos - 1] != 'e')
                         number = number.Substring(0, pos) + 'e' + number.Substring(pos);
                 }
-                // Anything that still fails the full pattern gives NaN, which is the only failure
-                // signal callers check. An empty string also gives NaN.
-                result = _numberRegEx.IsMatch(number) ? Convert.ToDouble(number, CultureInfo.InvariantCulture) : double.NaN;
+                // Anything that still fails the full pattern, or lies beyond the range of a double,
+                // gives NaN, which is the only failure signal callers check. An empty string also
+                // gives NaN.
+                result = _numberRegEx.IsMatch(number) && double.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : double.NaN;
             }
             return result;
         }
@@ -200,9 +201,10 @@ namespace Pelretor.DralaVo
         private void _fromUnits_Leave(object sender, EventArgs e)
         {
             // Target candidates are all units of the same category as the source, including the
-            // source itself.
+            // source itself. They replace the list, so leaving the box again adds no duplicates.
             if (_fromConversion != null)
             {
+                _toUnits.Items.Clear();
                 foreach (Conversion c in _converter.Conversions)
                     if (c.Category == _fromConversion.Category)
                         _toUnits.Items.Add(c);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 using Pelretor.DralaVo.Properties;
@@ -91,7 +92,7 @@ namespace Pelretor.DralaVo
 				}
 
 				int idx = number.IndexOf('.');
-				if (idx > 0)
+				if (idx >= 0)
 				{
 					if (idx == number.Length - 1)
 					{
@@ -104,24 +105,25 @@ namespace Pelretor.DralaVo
 				}
 
 				idx = number.LastIndexOf('-');
-				// A minus after the first character is read as an exponent sign, so an "e" is
-				// inserted before it unless one is already there.
-				if (idx > 0)
+				// A trailing minus gets a 0, so "-" becomes "-0". A minus after the first character
+				// is read as an exponent sign, so an "e" is inserted before it unless one is already
+				// there.
+				if (idx >= 0)
 				{
 					if (idx == number.Length - 1)
 					{
 						number = number + '0';
 					}
 
-					if (number[idx - 1] != 'e')
+					if (idx > 0 && number[idx - 1] != 'e')
 					{
 						number = number.Substring(0, idx) + 'e' + number.Substring(idx);
 					}
 				}
 
-				// Parses with the current culture, while the patterns only accept '.' as the
-				// decimal point.
-				result = (_numberRegEx.IsMatch(number) ? Convert.ToDouble(number) : Double.NaN);
+				// Parses in the invariant culture, as the patterns only accept '.' as the decimal
+				// point. A number beyond the range of a double gives NaN.
+				result = (_numberRegEx.IsMatch(number) && Double.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : Double.NaN);
 			}
 
 			return result;
@@ -203,13 +205,13 @@ namespace Pelretor.DralaVo
 					// the current value.
 					if (((Button) sender).Tag == null)
 					{
-						_convertFrom.Text = value.ToString("G");
+						_convertFrom.Text = value.ToString("G", CultureInfo.InvariantCulture);
 					}
 					else
 					{
 						string[] units = ((string) ((Button) sender).Tag).Split('_');
 						value = _converter.Convert(value, Int32.Parse(units[0]), Int32.Parse(units[1]));
-						_convertFrom.Text = value.ToString("G");
+						_convertFrom.Text = value.ToString("G", CultureInfo.InvariantCulture);
 					}
 				}
 			}

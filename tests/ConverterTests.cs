@@ -37,14 +37,21 @@ namespace Pelretor.DralaVo.Tests
 		{
 			_converter.AddConversion(new Conversion(81, "Data", 9001, "byte", 1, 0, false));
 			_converter.AddConversion(new Conversion(81, "Data", 9002, "kilobyte", 1024, 0, false));
-			string saved = _converter.CustomConversions;
-
+			_converter.AddConversion(new Conversion(81, "Data", 9003, "nibble", 0.5, 0.25, true));
+			string saved = null;
 			Converter restored = new Converter();
-			restored.CustomConversions = saved + "|not,a,conversion";
+			FormDriver.InCulture("de-DE", () =>
+			{
+				saved = _converter.CustomConversions;
+				restored.CustomConversions = saved + "|not,a,conversion";
+			});
 			Assert.Equal("kilobyte", restored[9002].UnitName);
 			Assert.Equal("Data", restored[9002].CategoryName);
 			Assert.Equal(2048, restored.Convert(2, 9002, 9001), 9);
-			Assert.Equal(2, restored.CategoryConversions(81).Length);
+			Assert.Equal(3, restored.CategoryConversions(81).Length);
+			Assert.Equal(0.5, restored[9003].Factor);
+			Assert.Equal(0.25, restored[9003].Offset);
+			Assert.True(restored[9003].Inverse);
 		}
 
 		[Fact]

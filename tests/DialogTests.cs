@@ -187,6 +187,13 @@ namespace Pelretor.DralaVo.Tests
 				Assert.True(dialog.Inverse);
 				Assert.Equal(8, dialog.Factor);
 			}
+			InCulture("de-DE", () =>
+			{
+				using (CustomConversion first = new CustomConversion(converter, 82))
+				{
+					Assert.Equal(1, first.Factor);
+				}
+			});
 		}
 	}
 }

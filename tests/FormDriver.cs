@@ -79,6 +79,21 @@ namespace Pelretor.DralaVo.Tests
 			list.SelectedIndex = index;
 		}
 
+		/// <summary>Runs act under the named culture, as on a machine set to it.</summary>
+		public static void InCulture(string name, Action act)
+		{
+			System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+			try
+			{
+				act();
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+			}
+		}
+
 		public static void Leave(Control control)
 		{
 			typeof(Control).GetMethod("OnLeave", Any).Invoke(control, new object[] { EventArgs.Empty });

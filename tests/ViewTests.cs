@@ -42,7 +42,7 @@ namespace Pelretor.DralaVo.Tests
 				SimpleConvert simple = Get<SimpleConvert>(form, "_simpleConvert");
 				TextBox box = Get<TextBox>(simple, "_convertFrom");
 				Button unassigned = Get<Button>(simple, "_userDef6");
-				string[,] cases = { { "1.", "1" }, { "e5", "0" }, { "2-3", "0.002" }, { "-", "" }, { "12abc", "" } };
+				string[,] cases = { { "1.", "1" }, { "e5", "0" }, { "2-3", "0.002" }, { ".", "0" }, { "12abc", "" }, { "1e999", "" } };
 				for (int i = 0; i < cases.GetLength(0); i++)
 				{
 					box.Text = cases[i, 0];
@@ -52,6 +52,16 @@ namespace Pelretor.DralaVo.Tests
 				box.Text = "";
 				Type(box, "1e-2e");
 				Assert.Equal("1e-2", box.Text);
+				box.Text = "";
+				Type(box, "-.5");
+				Assert.Equal("-.5", box.Text);
+
+				InCulture("de-DE", () =>
+				{
+					box.Text = "1.5";
+					Get<Button>(simple, "_mi_km").PerformClick();
+					Assert.Equal("2.414016", box.Text);
+				});
 			}
 		}
 
@@ -81,6 +91,12 @@ namespace Pelretor.DralaVo.Tests
 				Type(to, "kilom");
 				Assert.Equal("kilometre", to.Text);
 				Assert.Equal("16.09344", result.Text);
+				value.Text = "";
+				Type(value, "-.5");
+				Assert.Equal("-.5", value.Text);
+				Assert.Equal("-0.804672", result.Text);
+				value.Text = "1e999";
+				Assert.Equal("", value.Text);
 
 				from.Text = "";
 				Type(from, "zzz");
@@ -106,10 +122,23 @@ namespace Pelretor.DralaVo.Tests
 				Choose(category, "Length");
 				Assert.Equal("metre", from.Text);
 				Assert.Equal("foot", to.Text);
-				Type(Get<TextBox>(classic, "_convertFrom"), "10");
+				TextBox box = Get<TextBox>(classic, "_convertFrom");
+				Type(box, "10");
 				Choose(from, "mile");
 				Choose(to, "kilometre");
 				Assert.Equal("16.09344", Get<TextBox>(classic, "_result").Text);
+				box.Text = "";
+				Type(box, "-.5");
+				Assert.Equal("-.5", box.Text);
+				Assert.Equal("-0.804672", Get<TextBox>(classic, "_result").Text);
+				box.Text = "1e999";
+				Assert.Equal("", box.Text);
+				InCulture("de-DE", () =>
+				{
+					box.Text = "1.5";
+					Assert.Equal((2.414016).ToString("G"), Get<TextBox>(classic, "_result").Text);
+				});
+				box.Text = "10";
 				Assert.Equal(Get<Converter>(form, "_converter").Formula(51, 53), Get<TextBox>(classic, "_formula").Text);
 				Assert.Contains("1=51", classic.SelectedUnits.Split(':')[0]);
 				Assert.Contains("1=53", classic.SelectedUnits.Split(':')[1]);
