@@ -178,7 +178,7 @@ namespace Pelretor.DralaVo
 		{
 			// Unit ids 9001 and above are treated as user defined; built-in units must stay below
 			// this value.
-			get {return Unit >= 9001;}
+			get {return Unit >= Converter.CustomConversionStart;}
 		}
 
 		/// <summary>

@@ -229,7 +229,7 @@ namespace Pelretor.DralaVo
             double value, int from, int to)
         {
             // Invalid conversion
-            double ret = 0.0f;
+            double ret = 0.0;
 
             // Both units must exist: the dictionary indexer throws KeyNotFoundException for an
             // unknown unit, unlike this class's own indexer, which returns null. Check
@@ -435,7 +435,7 @@ namespace Pelretor.DralaVo
         private void LoadPredefinedConversions()
         {
 
-            // Categories are found in Display.cs
+            // Category names are found in Properties/Resources.resx
 
             // Length
             _conversions.Add(1, new Conversion(1, 1, 1));
@@ -485,7 +485,7 @@ namespace Pelretor.DralaVo
             _conversions.Add(78, new Conversion(2, 78, 0.3048));
             _conversions.Add(79, new Conversion(2, 79, 0.0254));
             _conversions.Add(80, new Conversion(2, 80, 0.9144));
-            _conversions.Add(CustomCategoryStart, new Conversion(2, CustomCategoryStart, 26.8224));
+            _conversions.Add(81, new Conversion(2, 81, 26.8224));
             _conversions.Add(82, new Conversion(2, 82, 16.666666666666668));
 
             // Angle

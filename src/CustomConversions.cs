@@ -77,7 +77,7 @@ namespace Pelretor.DralaVo
             // Only categories numbered 81 or above can be removed, matching the range that
             // NextCategory hands out to new categories.
             _removeCategory.Enabled = (_chooseCategory.SelectedItem != null &&
-               ((CategoryItem)_chooseCategory.SelectedItem).Item >= 81);
+               ((CategoryItem)_chooseCategory.SelectedItem).Item >= Converter.CustomCategoryStart);
             if (_chooseCategory.SelectedItem != null)
             {
                 // Only custom conversions are listed, so built-in units can never be selected for
@@ -212,13 +212,13 @@ namespace Pelretor.DralaVo
                                 new System.Collections.Generic.List<int>();
                 foreach (CategoryItem item in _chooseCategory.Items)
                 {
-                    if (item.Item >= 81 && 
+                    if (item.Item >= Converter.CustomCategoryStart && 
                         !items.Contains(item.Item))
                     {
                         items.Add(item.Item);
                     }
                 }
-                int i = 81;
+                int i = Converter.CustomCategoryStart;
                 while (items.Contains(i))
                 {
                     i++;
@@ -239,13 +239,13 @@ namespace Pelretor.DralaVo
                                 new System.Collections.Generic.List<int>();
                 foreach (Conversion item in _converter.Conversions)
                 {
-                    if (item.Unit >= 9001 &&
+                    if (item.Unit >= Converter.CustomConversionStart &&
                         !items.Contains(item.Unit))
                     {
                         items.Add(item.Unit);
                     }
                 }
-                int i = 9001;
+                int i = Converter.CustomConversionStart;
                 while (items.Contains(i))
                 {
                     i++;
