@@ -191,7 +191,7 @@ namespace Pelretor.DralaVo
             // so later buttons move up to fill the gaps.
             _userButtons = new UserButtons();
             _errors.Clear();
-            bool focusSet = false;
+            bool nameMissing = false;
             for (int button = 1; button <= 6; button++)
             {
                 ComboBox from = (ComboBox)Controls["_from" + button.ToString()];
@@ -206,7 +206,7 @@ namespace Pelretor.DralaVo
                         if (name.Text.Length == 0)
                         {
                             _errors.SetError(name, resources.GetString("_name" + button.ToString() + ".Error"));
-                            focusSet = true;
+                            nameMissing = true;
                         }
                         _userButtons.Add(name.Text, ((Conversion)from.SelectedItem).Unit.ToString() + "_" + ((Conversion)to.SelectedItem).Unit.ToString());
                     }
@@ -214,7 +214,7 @@ namespace Pelretor.DralaVo
             }
             // DialogResult is left unset when any label is missing, so the form does not close and
             // the user can correct it.
-            if (!focusSet)
+            if (!nameMissing)
             {
                 DialogResult = DialogResult.OK;
             }

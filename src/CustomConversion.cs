@@ -122,9 +122,7 @@ namespace Pelretor.DralaVo
             ComponentResourceManager resources = new ComponentResourceManager(
                                           typeof(CustomConversion));
 
-            // Despite its name, this flag is set when any check fails, and OK is withheld while it
-            // is true.
-            bool valid = false;
+            bool invalid = false;
             _errors.Clear();
 
             // An empty name, or one already used in this category, is rejected. The comparison is
@@ -133,7 +131,7 @@ namespace Pelretor.DralaVo
                 UnitNameUsedInCategory)
             {
                 _errors.SetError(_unitName, resources.GetString("_unitName.Error"));
-                valid = true;
+                invalid = true;
             }
             // Only the active pair of boxes is checked, so text in the disabled pair is ignored.
             if (_normal.Checked)
@@ -142,13 +140,13 @@ namespace Pelretor.DralaVo
                 {
                     _errors.SetError(_normalFactor,
                        resources.GetString("_normalFactor.Error"));
-                    valid = true;
+                    invalid = true;
                 }
                 if (!IsValidNumber(_normalOffset.Text))
                 {
                     _errors.SetError(_normalOffset,
                        resources.GetString("_normalOffset.Error"));
-                    valid = true;
+                    invalid = true;
                 }
             }
             else
@@ -157,18 +155,18 @@ namespace Pelretor.DralaVo
                 {
                     _errors.SetError(_inverseFactor,
                        resources.GetString("_inverseFactor.Error"));
-                    valid = true;
+                    invalid = true;
                 }
                 if (!IsValidNumber(_inverseOffset.Text))
                 {
                     _errors.SetError(_inverseOffset,
                        resources.GetString("_inverseOffset.Error"));
-                    valid = true;
+                    invalid = true;
                 }
             }
             // The dialog closes only by setting DialogResult. On failure it stays open with the
             // error icons shown.
-            if (!valid)
+            if (!invalid)
             {
                 DialogResult = DialogResult.OK;
             }
