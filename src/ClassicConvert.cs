@@ -248,9 +248,8 @@ namespace Pelretor.DralaVo {
             }
             // An ID not in the list leaves the selection unchanged.
             set {
-                int category = value;
                 for (int i = 0; i < _category.Items.Count; i++) {
-                    if (((Category)_category.Items[i]).ID == category) {
+                    if (((Category)_category.Items[i]).ID == value) {
                         _category.SelectedIndex = i;
                         break;
                     }
@@ -305,15 +304,15 @@ namespace Pelretor.DralaVo {
                         new char[] { ',' }, 
                         StringSplitOptions.RemoveEmptyEntries
                         )) {
-                        string[] ff = s.Trim().Split(
+                        string[] categoryUnit = s.Trim().Split(
                             new char[] { '=' }, 
                             StringSplitOptions.RemoveEmptyEntries
                             );
-                        if (ff.Length == 2) {
+                        if (categoryUnit.Length == 2) {
                             try {
                                 // A duplicate category or a non-integer entry is skipped. For a
                                 // duplicate, the first value wins.
-                                _fromSelections.Add(int.Parse(ff[0]), int.Parse(ff[1]));
+                                _fromSelections.Add(int.Parse(categoryUnit[0]), int.Parse(categoryUnit[1]));
                             } catch { }
                         }
                     }
@@ -323,13 +322,13 @@ namespace Pelretor.DralaVo {
                         new char[] { ',' }, 
                         StringSplitOptions.RemoveEmptyEntries
                         )) {
-                        string[] ff = s.Trim().Split(
+                        string[] categoryUnit = s.Trim().Split(
                             new char[] { '=' }, 
                             StringSplitOptions.RemoveEmptyEntries
                             );
-                        if (ff.Length == 2) {
+                        if (categoryUnit.Length == 2) {
                             try {
-                                _toSelections.Add(int.Parse(ff[0]), int.Parse(ff[1]));
+                                _toSelections.Add(int.Parse(categoryUnit[0]), int.Parse(categoryUnit[1]));
                             } catch { }
                         }
                     }

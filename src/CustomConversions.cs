@@ -77,7 +77,7 @@ namespace Pelretor.DralaVo
             // Only categories numbered 81 or above can be removed, matching the range that
             // NextCategory hands out to new categories.
             _removeCategory.Enabled = (_chooseCategory.SelectedItem != null &&
-               ((CategoryItem)_chooseCategory.SelectedItem).Item >= Converter.CustomCategoryStart);
+               ((CategoryItem)_chooseCategory.SelectedItem).ID >= Converter.CustomCategoryStart);
             if (_chooseCategory.SelectedItem != null)
             {
                 // Only custom conversions are listed, so built-in units can never be selected for
@@ -85,7 +85,7 @@ namespace Pelretor.DralaVo
                 foreach (Conversion conversion in _converter.Conversions)
                 {
                     if (conversion.IsCustom && conversion.Category ==
-                        ((CategoryItem)_chooseCategory.SelectedItem).Item)
+                        ((CategoryItem)_chooseCategory.SelectedItem).ID)
                     {
                         _chooseConversion.Items.Add(conversion);
                     }
@@ -127,7 +127,7 @@ namespace Pelretor.DralaVo
                 int newIndex = Math.Min(_chooseCategory.SelectedIndex, 
                                         _chooseCategory.Items.Count - 2);
                 _converter.RemoveCategory(((CategoryItem)
-                                           _chooseCategory.SelectedItem).Item);
+                                           _chooseCategory.SelectedItem).ID);
                 _chooseCategory.Items.RemoveAt(_chooseCategory.SelectedIndex);
                 _chooseCategory.SelectedIndex = newIndex;
 
@@ -148,13 +148,13 @@ namespace Pelretor.DralaVo
             // This assumes a category is selected. A null selection would throw on the cast.
             CustomConversion conversion =
                     new CustomConversion(_converter,
-                             ((CategoryItem)_chooseCategory.SelectedItem).Item);
+                             ((CategoryItem)_chooseCategory.SelectedItem).ID);
 
             if (conversion.ShowDialog() == DialogResult.OK)
             {
                 Conversion newConv =
                         new Conversion(
-                               ((CategoryItem)_chooseCategory.SelectedItem).Item,
+                               ((CategoryItem)_chooseCategory.SelectedItem).ID,
                                ((CategoryItem)_chooseCategory.SelectedItem).Name,
                                NextConversion,
                                conversion.UnitName,
@@ -212,10 +212,10 @@ namespace Pelretor.DralaVo
                                 new System.Collections.Generic.List<int>();
                 foreach (CategoryItem item in _chooseCategory.Items)
                 {
-                    if (item.Item >= Converter.CustomCategoryStart && 
-                        !items.Contains(item.Item))
+                    if (item.ID >= Converter.CustomCategoryStart && 
+                        !items.Contains(item.ID))
                     {
-                        items.Add(item.Item);
+                        items.Add(item.ID);
                     }
                 }
                 int i = Converter.CustomCategoryStart;
@@ -264,20 +264,20 @@ namespace Pelretor.DralaVo
         /// </summary>
         internal class CategoryItem
         {
-            private int _item;
+            private int _id;
             private string _name = "";
 
-            public CategoryItem(int item, string name)
+            public CategoryItem(int id, string name)
             {
-                _item = item;
+                _id = id;
                 _name = name;
             }
 
-            public int Item
+            public int ID
             {
                 get
                 {
-                    return _item;
+                    return _id;
                 }
             }
 
