@@ -18,7 +18,7 @@ namespace Pelretor.DralaVo
         private System.Windows.Forms.Button _ok;
         private System.Windows.Forms.Label _normalAddLabel;
         private System.Windows.Forms.Label _inverseDivLabel;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label _valueNoteLabel;
 
         /// <summary>
         /// Clean Up any resources being used
@@ -55,7 +55,7 @@ namespace Pelretor.DralaVo
             this._normal = new System.Windows.Forms.RadioButton();
             this._cancel = new System.Windows.Forms.Button();
             this._ok = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this._valueNoteLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize) (this._errors)).BeginInit();
             this._conversionGroup.SuspendLayout();
             this.SuspendLayout();
@@ -102,7 +102,7 @@ namespace Pelretor.DralaVo
             // _conversionGroup
             //
             resources.ApplyResources(this._conversionGroup, "_conversionGroup");
-            this._conversionGroup.Controls.Add(this.label1);
+            this._conversionGroup.Controls.Add(this._valueNoteLabel);
             this._conversionGroup.Controls.Add(this._inverseDivLabel);
             this._conversionGroup.Controls.Add(this._normalAddLabel);
             this._conversionGroup.Controls.Add(this._inverseOffset);
@@ -159,10 +159,10 @@ namespace Pelretor.DralaVo
             this._ok.UseVisualStyleBackColor = true;
             this._ok.Click += new System.EventHandler(this._ok_Click);
             // 
-            // label1
+            // _valueNoteLabel
             // 
-            resources.ApplyResources(this.label1, "label1");
-            this.label1.Name = "label1";
+            resources.ApplyResources(this._valueNoteLabel, "_valueNoteLabel");
+            this._valueNoteLabel.Name = "_valueNoteLabel";
             // 
             // CustomConversion
             // 
